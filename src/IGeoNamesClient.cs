@@ -5,7 +5,9 @@ namespace Fennoza.GeoNames.Client
 {
     /// <summary>
     /// The GeoNames webservice contract. Every operation is a JSON GET relative to the service's
-    /// base address; overloads share a C# name, so each has its own operation name.
+    /// base address; overloads share a C# name, so each has its own operation name. Mono's UriTemplate
+    /// drops the '?' when the first query variable is null, so the searches, whose criteria are often
+    /// null, begin with maxRows.
     /// </summary>
     [ServiceContract]
     public interface IGeoNamesClient
@@ -227,11 +229,11 @@ namespace Fennoza.GeoNames.Client
         GeoPostalCodeListResponse LookupPostalCode(string postalCode, string country, int maxRows);
 
         [OperationContract(Name = "SearchPostalCodes")]
-        [WebGet(UriTemplate = "postalCodeSearchJSON?postalcode={postalCode}&postalcode_startsWith={postalCodeStartsWith}&placename={placeName}&placename_startsWith={placeNameStartsWith}&country={country}&countryBias={countryBias}&style={style}&maxRows={maxRows}", ResponseFormat = WebMessageFormat.Json)]
+        [WebGet(UriTemplate = "postalCodeSearchJSON?maxRows={maxRows}&postalcode={postalCode}&postalcode_startsWith={postalCodeStartsWith}&placename={placeName}&placename_startsWith={placeNameStartsWith}&country={country}&countryBias={countryBias}&style={style}", ResponseFormat = WebMessageFormat.Json)]
         GeoPostalCodeListResponse SearchPostalCodes(string postalCode, string postalCodeStartsWith, string placeName, string placeNameStartsWith, string country, string countryBias, GeoStyle style, int maxRows);
 
         [OperationContract(Name = "SearchToponyms")]
-        [WebGet(UriTemplate = "searchJSON?q={query}&name={name}&name_equals={nameEquals}&name_startsWith={nameStartsWith}&country={country}&featureCode={featureCode}&featureClass={featureClass}&adminCode1={adminCode1}&adminCode2={adminCode2}&adminCode3={adminCode3}&adminCode4={adminCode4}&tag={tag}&startRow={startIndex}&lang={culture}&style={style}&maxRows={maxRows}", ResponseFormat = WebMessageFormat.Json)]
+        [WebGet(UriTemplate = "searchJSON?maxRows={maxRows}&q={query}&name={name}&name_equals={nameEquals}&name_startsWith={nameStartsWith}&country={country}&featureCode={featureCode}&featureClass={featureClass}&adminCode1={adminCode1}&adminCode2={adminCode2}&adminCode3={adminCode3}&adminCode4={adminCode4}&tag={tag}&startRow={startIndex}&lang={culture}&style={style}", ResponseFormat = WebMessageFormat.Json)]
         GeoListResponse<GeoToponym> SearchToponyms(string query, string name, string nameEquals, string nameStartsWith, string country, string featureCode, string featureClass, string adminCode1, string adminCode2, string adminCode3, string adminCode4, string tag, int startIndex, string culture, GeoStyle style, int maxRows);
 
         [OperationContract(Name = "SearchWikipedia")]
@@ -239,7 +241,7 @@ namespace Fennoza.GeoNames.Client
         GeoListResponse<GeoWikipediaArticle> SearchWikipedia(string placeNameQuery);
 
         [OperationContract(Name = "SearchWikipediaWithTitle")]
-        [WebGet(UriTemplate = "wikipediaSearchJSON?q={placeNameQuery}&title={titleQuery}&lang={culture}&maxRows={maxRows}", ResponseFormat = WebMessageFormat.Json)]
+        [WebGet(UriTemplate = "wikipediaSearchJSON?maxRows={maxRows}&q={placeNameQuery}&title={titleQuery}&lang={culture}", ResponseFormat = WebMessageFormat.Json)]
         GeoListResponse<GeoWikipediaArticle> SearchWikipedia(string placeNameQuery, string titleQuery, string culture, int maxRows);
 
         [OperationContract(Name = "GetElevation")]
