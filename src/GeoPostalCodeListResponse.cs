@@ -37,13 +37,11 @@ namespace Fennoza.GeoNames.Client
         /// <returns>An enumerator that can be used to iterate through the collection.</returns>
         public IEnumerator<GeoPostalCode> GetEnumerator()
         {
-            // With no list in the response this returns null, so a foreach over this object throws
-            // NullReferenceException instead of iterating nothing.
             if (PostalCodes != null)
             {
                 return PostalCodes.GetEnumerator();
             }
-            return null;
+            return new List<GeoPostalCode>().GetEnumerator();
         }
 
         #endregion
@@ -51,8 +49,8 @@ namespace Fennoza.GeoNames.Client
         #region IEnumerable Members
 
         /// <summary>
-        /// The non-generic enumerator delegates to the generic one and shares its null result on an
-        /// empty response.
+        /// The non-generic enumerator delegates to the generic one and shares its empty sequence on
+        /// an empty response.
         /// </summary>
         System.Collections.IEnumerator System.Collections.IEnumerable.GetEnumerator()
         {

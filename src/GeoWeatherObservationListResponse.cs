@@ -30,13 +30,11 @@ namespace Fennoza.GeoNames.Client
         /// <returns>An enumerator that can be used to iterate through the collection.</returns>
         public IEnumerator<GeoWeatherObservation> GetEnumerator()
         {
-            // With no list in the response this returns null, so a foreach over this object throws
-            // NullReferenceException.
             if (WeatherObservations != null)
             {
                 return WeatherObservations.GetEnumerator();
             }
-            return null;
+            return new List<GeoWeatherObservation>().GetEnumerator();
         }
 
         #endregion
