@@ -18,5 +18,11 @@ namespace Fennoza.GeoNames.Client.Tests
             Assert.StartsWith("Invalid style value.", postalCodeError.Message);
             Assert.Equal(GeoStyle.Medium, postalCodeCriteria.Style);
         }
+
+        [Fact]
+        public void NullPostalCodeCriteriaIsRefused()
+        {
+            Assert.Throws<ArgumentNullException>(() => new GeoNamesClient().SearchPostalCodes(null));
+        }
     }
 }
