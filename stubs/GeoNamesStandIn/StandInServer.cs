@@ -84,8 +84,9 @@ namespace GeoNamesStandIn
                 {
                     status = "500 Internal Server Error"; type = "text/plain"; body = e.Message;
                 }
+                // A client that came through the proxy setting reads Proxy-Connection, not Connection.
                 byte[] content = Encoding.UTF8.GetBytes(body);
-                byte[] head = Encoding.ASCII.GetBytes($"HTTP/1.1 {status}\r\nContent-Type: {type}; charset=utf-8\r\nContent-Length: {content.Length}\r\nConnection: close\r\n\r\n");
+                byte[] head = Encoding.ASCII.GetBytes($"HTTP/1.1 {status}\r\nContent-Type: {type}; charset=utf-8\r\nContent-Length: {content.Length}\r\nConnection: close\r\nProxy-Connection: close\r\n\r\n");
                 try
                 {
                     stream.Write(head, 0, head.Length);
