@@ -13,16 +13,16 @@ namespace Fennoza.GeoNames.Client
         /// properties read whichever was filled.
         /// </summary>
         [DataMember(Name="postalcode")]
-        private string _postalCode0;
+        private string _postalcode;
 
         [DataMember(Name="postalCode")]
-        private string _postalCode1;
+        private string _postalCode;
 
         [DataMember(Name="placename")]
-        private string _placeName0;
+        private string _placename;
 
         [DataMember(Name="placeName")]
-        private string _placeName1;
+        private string _placeName;
 
         [DataMember(Name="countryCode")]
         private string _countryCode;
@@ -70,8 +70,8 @@ namespace Fennoza.GeoNames.Client
             {
                 // Prefers the lower-case "postalcode" key, falling back to "postalCode"; null if
                 // both are absent.
-                if (this._postalCode0 != null) return this._postalCode0;
-                return this._postalCode1;
+                if (this._postalcode != null) return this._postalcode;
+                return this._postalCode;
             }
         }
 
@@ -81,8 +81,8 @@ namespace Fennoza.GeoNames.Client
             get
             {
                 // Same fallback order as PostalCode: "placename" first, then "placeName".
-                if (_placeName0 != null) return _placeName0;
-                return _placeName1;
+                if (_placename != null) return _placename;
+                return _placeName;
             }
         }
 

@@ -14,10 +14,10 @@ namespace Fennoza.GeoNames.Client
         /// expected per response.
         /// </summary>
         [DataMember(Name="postalcodes")]
-        private List<GeoPostalCode> _items0;
+        private List<GeoPostalCode> _postalcodes;
 
         [DataMember(Name="postalCodes")]
-        private List<GeoPostalCode> _items1;
+        private List<GeoPostalCode> _postalCodes;
 
         /// Gets a list of GeoPostalCode instances.
         public List<GeoPostalCode> PostalCodes
@@ -26,8 +26,8 @@ namespace Fennoza.GeoNames.Client
             {
                 // Prefers the lower-case list and falls back to the camel-case one; null if
                 // neither was present.
-                if (_items0 != null) return _items0;
-                return _items1;
+                if (_postalcodes != null) return _postalcodes;
+                return _postalCodes;
             }
         }
 

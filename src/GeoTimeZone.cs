@@ -13,10 +13,10 @@ namespace Fennoza.GeoNames.Client
         /// spelling fills the ID.
         /// </summary>
         [DataMember(Name = "timeZoneId")]
-        string _timeZone0;
+        string _timeZoneId;
 
         [DataMember(Name = "timezoneId")]
-        string _timeZone1;
+        string _timezoneId;
 
         /// <summary>
         /// Offsets stay 0 when absent, which matches a real zero offset.
@@ -42,11 +42,11 @@ namespace Fennoza.GeoNames.Client
             get
             {
                 // When both keys are present, "timeZoneId" wins.
-                if (_timeZone0 != null)
-                    return _timeZone0;
+                if (_timeZoneId != null)
+                    return _timeZoneId;
 
                 // Null only when neither key is present.
-                return _timeZone1;
+                return _timezoneId;
             }
         }
 

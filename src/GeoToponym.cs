@@ -31,10 +31,10 @@ namespace Fennoza.GeoNames.Client
         /// CountryCode prefers this one.
         /// </summary>
         [DataMember(Name = "countryCode")]
-        private string _countryCode0 = null;
+        private string _countryCode = null;
 
         [DataMember(Name = "countrycode")]
-        private string _countryCode1 = null;
+        private string _countrycode = null;
 
         [DataMember(Name = "countryName")]
         private string _countryName = null;
@@ -139,8 +139,8 @@ namespace Fennoza.GeoNames.Client
             {
                 // Falls back to the lower-case "countrycode" key when the camel-case one was
                 // absent; null if neither arrived.
-                if (_countryCode0 != null) return _countryCode0;
-                return _countryCode1;
+                if (_countryCode != null) return _countryCode;
+                return _countrycode;
             }
         }
 
