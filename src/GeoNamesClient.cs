@@ -61,7 +61,7 @@ namespace Fennoza.GeoNames.Client
             HttpWebRequest geoRequest = GetWebRequest(uri);
 
             // A non-success HTTP status throws WebException here rather than returning.
-            HttpWebResponse geoResponse = (HttpWebResponse)geoRequest.GetResponse();
+            WebResponse geoResponse = geoRequest.GetResponse();
 
             string output = String.Empty;
             // Disposing the reader closes the response stream and releases the connection.
